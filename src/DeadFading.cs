@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class DeadFading : MonoBehaviour
+{
+    public Texture2D fadeOutTexture;
+    public float fadeSpeed = 0.8f;
+
+    private int drawDepth = -100;
+    private float alpha = 1.0f;
+    private int fadeDir = -1;
+
+    void OnGUI()
+    {
+        // fadeDir -1 fades the overlay out from opaque and 1 fades it in; at 0.8 per second a full
+        // fade takes 1.25 s.
+        alpha += fadeDir * fadeSpeed * Time.deltaTime;
+        alpha = Mathf.Clamp01(alpha);
+
+        GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, alpha);
+        GUI.depth = drawDepth;
+        GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeOutTexture);
+    }
+    public float BeginFade(int direction)
+    {
+        fadeDir = direction;
+        return (fadeSpeed);
+    }
+    void OnLevelLoaded()
+    {
+        BeginFade(-1);
+    }
+}

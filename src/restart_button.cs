@@ -1,0 +1,11 @@
+using UnityEngine;
+
+
+
+public class restart_button :MonoBehaviour
+{
+
+    public void onclick() {
+    }
+
+}

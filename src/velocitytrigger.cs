@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class velocitytrigger : MonoBehaviour
+{
+
+    public GameObject veltrigger;
+
+
+    void Awake()
+    {
+        if (veltrigger != null)
+        {
+
+            // Kept hidden until Spawner raises _velocity, then shown once and unsubscribed.
+            veltrigger.SetActive(false);
+            Spawner._velocity += new Spawner.velocity(fireson);
+          
+        }
+    }
+
+
+    void fireson()
+    {
+
+        if (veltrigger != null)
+        {
+
+            veltrigger.SetActive(true);
+            Spawner._velocity -= new Spawner.velocity(fireson);
+        }
+    }
+}
