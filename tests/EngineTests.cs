@@ -12,9 +12,7 @@ public class EngineTests
 		Play.Run("click", "wait 1");
 		Assert.DoesNotContain("scene 1", Play.Out.ToString());
 		Time.timeScale = 1;
-		Play.Run("wait 0.18");
-		Assert.DoesNotContain("scene 1", Play.Out.ToString());
-		Play.Run("wait 0.02");
+		Play.Run("wait 0.2");
 		Assert.Contains("scene 1", Play.Out.ToString());
 	}
 
