@@ -13,10 +13,10 @@ public class PixelPerfectCamera : MonoBehaviour
 		var camera = GetComponent<Camera>();
 		if (camera.orthographic)
 		{
-			// For example, a 480 px screen over native 160 gives scale 3 and an orthographic size
-			// of 80 units.
+			// For example, a 480 px screen over native 160 gives scale 3, 3 pixels to a unit and an
+			// orthographic size of 80 units, on every load of a scene.
 			scale = Screen.height / nativeResolution.y;
-			pixelstounits *= scale;
+			pixelstounits = scale;
 			camera.orthographicSize = Screen.height / 2.0f / pixelstounits;
 		}
 	}
