@@ -29,8 +29,9 @@ public class GameManager : MonoBehaviour {
 
 	public void ResetGame()	{
 
-			// Spawns the player at the screen centre in world units, at depth -38.
-			Instantiate(player, new Vector3((Screen.width/PixelPerfectCamera.pixelstounits)/2, (Screen.height/PixelPerfectCamera.pixelstounits)/2, -38), Quaternion.identity);
+			// Spawns the player at the screen centre in world units, at depth -38; player is the spawned bird
+			// from then on, so the first key brings that bird alive.
+			player = Instantiate(player, new Vector3((Screen.width/PixelPerfectCamera.pixelstounits)/2, (Screen.height/PixelPerfectCamera.pixelstounits)/2, -38), Quaternion.identity);
 	}
 	void Update () {
 
