@@ -121,10 +121,6 @@ public static class Scenes
 		above.block = above.gameObject;
 		above.clouds = cloud;
 
-		var mate = Obj("female_bird", 60, 30, -38);
-		mate.AddComponent<female_birdmov>().fe_cuckoo = mate;
-		Obj("game_finish").AddComponent<game_finish>();
-		Obj("DeadFading").AddComponent<DeadFading>().fadeOutTexture = Texture("dead_fade");
 
 		var bird = Obj("Bird", 0, 0, 0, null, "Player");
 		var body = bird.AddComponent<Rigidbody2D>();
@@ -169,6 +165,11 @@ public static class Scenes
 		clouds.prefabs = new[] { Offscreen(smallCloud) };
 		clouds.delay = 4;
 		Obj("GameManager").AddComponent<GameManager>().player = bird;
+		// The mate wakes after the bird that GameManager spawns, so her flap sound starts after his stops.
+		var mate = Obj("female_bird", 60, 30, -38);
+		mate.AddComponent<female_birdmov>().fe_cuckoo = mate;
+		Obj("game_finish").AddComponent<game_finish>();
+		Obj("DeadFading").AddComponent<DeadFading>().fadeOutTexture = Texture("dead_fade");
 	}
 
 	static GameObject Obj(string name, float x = 0, float y = 0, float z = 0, GameObject parent = null, string tag = "Untagged")

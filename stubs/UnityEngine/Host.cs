@@ -18,6 +18,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<(Texture image, Rect rect, float alpha)> drawn = new List<(Texture, Rect, float)>();
 		static readonly List<Routine> routines = new List<Routine>();
+		static readonly List<MonoBehaviour> waking = new List<MonoBehaviour>();
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		static (string name, Action build)[] scenes;
 		static bool loading;
@@ -37,6 +38,7 @@ namespace UnityEngine
 		{
 			foreach (var g in objects.ToArray()) Destroy(g);
 			routines.Clear();
+			waking.Clear();
 			PlayerPrefs.floats.Clear();
 			Time.now = 0;
 			Time.timeScale = 1;
@@ -62,13 +64,23 @@ namespace UnityEngine
 			Input.touches = touches;
 		}
 
-		/// <summary>One frame: time, Start, FixedUpdate and physics, Update, coroutines, OnGUI, a pending scene load.</summary>
+		/// <summary>
+		/// One frame: time, Start (in the order the scripts woke), FixedUpdate and physics, Update, coroutines,
+		/// OnGUI, a pending scene load.
+		/// </summary>
 		public static void Frame()
 		{
 			frame++;
 			Time.deltaTime = FrameTime * Time.timeScale;
 			Time.now += Time.deltaTime;
-			Each("Start", true);
+			waking.RemoveAll(m => m.destroyed);
+			foreach (var m in waking.ToArray())
+				if (m.enabled && m.gameObject.activeInHierarchy)
+				{
+					waking.Remove(m);
+					m.started = true;
+					Send(m, "Start");
+				}
 			if (Time.deltaTime > 0)
 			{
 				Each("FixedUpdate");
@@ -183,18 +195,18 @@ namespace UnityEngine
 				if (c is MonoBehaviour m && !m.awoke)
 				{
 					m.awoke = true;
+					waking.Add(m);
 					Send(m, "Awake");
 				}
 			foreach (var t in g.transform.children.ToArray()) Wake(t.gameObject);
 		}
 
-		static void Each(string message, bool start = false)
+		static void Each(string message)
 		{
 			foreach (var g in objects.ToArray())
 				foreach (var c in g.comps.ToArray())
-					if (c is MonoBehaviour m && m.awoke && m.started != start && m.enabled && !m.destroyed && g.activeInHierarchy)
+					if (c is MonoBehaviour m && m.started && m.enabled && !m.destroyed && g.activeInHierarchy)
 					{
-						m.started = true;
 						GUI.color = Color.white;
 						Send(m, message);
 					}
