@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 
 
@@ -6,6 +7,8 @@ public class restart_button :MonoBehaviour
 {
 
     public void onclick() {
+        // Restarts the run by loading the game scene again, as the Replay button does.
+        SceneManager.LoadScene(2);
     }
 
 }
