@@ -92,6 +92,7 @@ namespace UnityEngine
 				if (!r.done && frame > r.frame && Time.now + 1e-6 >= r.at) Advance(r);
 			routines.RemoveAll(r => r.done);
 			drawn.Clear();
+			GUI.color = Color.white;
 			Each("OnGUI");
 			if (pending >= 0) Load(pending);
 			Input.Clear();
@@ -206,10 +207,7 @@ namespace UnityEngine
 			foreach (var g in objects.ToArray())
 				foreach (var c in g.comps.ToArray())
 					if (c is MonoBehaviour m && m.started && m.enabled && !m.destroyed && g.activeInHierarchy)
-					{
-						GUI.color = Color.white;
 						Send(m, message);
-					}
 		}
 
 		internal static void Send(MonoBehaviour m, string message, params object[] args)
