@@ -24,15 +24,21 @@ public class Grashop_mov : MonoBehaviour {
 
 			Grashop.transform.Translate(Vector2.right * Time.deltaTime * 20);
 
-			// Each frame spent moving right schedules a switch to left after Right_dis seconds,
-			// and likewise for left.
-			StartCoroutine(RightM(Right_dis));
+			// The first frame of moving right schedules one switch to left after Right_dis seconds,
+			// and likewise for left; go holds back the rest until the switch.
+			if (go) {
+				go = false;
+				StartCoroutine(RightM(Right_dis));
+			}
 		}
 
 		if (Left) {
 			Grashop.transform.Translate(Vector2.left * Time.deltaTime * 20);
 			
-			StartCoroutine(LeftM(Left_dis));
+			if (go) {
+				go = false;
+				StartCoroutine(LeftM(Left_dis));
+			}
 		}
 
 	}
@@ -44,6 +50,7 @@ public class Grashop_mov : MonoBehaviour {
 		// Both flags are set together, so only one direction moves at a time.
 		Right = false;
 		Left = true;
+		go = true;
 	}
 
 	IEnumerator LeftM(float Waittime)
@@ -51,6 +58,7 @@ public class Grashop_mov : MonoBehaviour {
 		yield return new WaitForSeconds(Waittime);
 		Right = true;
 		Left = false;
+		go = true;
 	}
 
 }

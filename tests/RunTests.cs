@@ -191,6 +191,9 @@ public class RunTests
 	public void TaggedContactsTurnOnTheSceneryThatSwingsSpinsAndScrolls()
 	{
 		Play.Game();
+		// The grasshopper swings right for a second and left for a quarter.
+		var hopper = Play.Find<check_triggers>("check_triggers").Grashop;
+		hopper.GetComponent<Grashop_mov>().Left_dis = 0.25f;
 		Play.Run("hit Callplant outsideplant", "hit Callclouds outside", "hit Fire outsidefire", "hit grashop_on_off outsidegrsh", "hit check_triggers outside");
 		Assert.StartsWith("plant (-30, -70, -34)", Play.Show("plant"));
 		Assert.StartsWith("fire (30, -70, -36)", Play.Show("fire"));
@@ -206,6 +209,8 @@ public class RunTests
 		Assert.True(GameObject.Find("cloud").transform.position.x < x - 5);
 		Assert.True(GameObject.Find("sun").transform.rotation.z > sun);
 		Assert.True(Play.Find<MeshRenderer>("stars").material.GetTextureOffset("_MainTex").y > stars);
+		Play.Run("wait 0.5");
+		Assert.Equal(29.33, hopper.transform.position.x, 1);
 	}
 
 	[Fact]
