@@ -13,6 +13,7 @@ public class cloudmovemnt : MonoBehaviour
     public float Left_dis;
     public bool Left;
     public bool Right = true;
+    private bool go = true;
     // Start is called before the first frame update
     void Start()
     {
@@ -25,15 +26,23 @@ public class cloudmovemnt : MonoBehaviour
         if (Right)
         {
             cloud.transform.Translate(Vector2.right * Time.deltaTime * 20f);
-            // A new coroutine starts every frame, so the switch comes Right_dis seconds after the
-            // first frame of the swing, and the queued ones keep flipping the direction later.
-            StartCoroutine(RightM(Right_dis));
+            // Only the first frame of the swing starts the switch, Right_dis seconds later; go holds
+            // back the rest until it comes.
+            if (go)
+            {
+                go = false;
+                StartCoroutine(RightM(Right_dis));
+            }
         }
         
         if (Left)
         {
             cloud.transform.Translate(Vector2.left * Time.deltaTime* 20f);
-            StartCoroutine(LeftM(Left_dis));
+            if (go)
+            {
+                go = false;
+                StartCoroutine(LeftM(Left_dis));
+            }
         }
     }
 
@@ -42,6 +51,7 @@ public class cloudmovemnt : MonoBehaviour
         yield return new WaitForSeconds(Waittime);
         Right = false;
         Left = true;
+        go = true;
     }
 
     IEnumerator LeftM(float Waittime)
@@ -49,5 +59,6 @@ public class cloudmovemnt : MonoBehaviour
         yield return new WaitForSeconds(Waittime);
         Right = true;
         Left = false;
+        go = true;
     }
 }
