@@ -10,6 +10,7 @@ public class Clicktocontinue : MonoBehaviour {
 	}
 	private void Update () {
 		if (Input.GetMouseButtonDown(0)&& !loadlock) {
+			loadlock = true;
 			playerAS.Play();
 			// Waiting 0.2 s lets the click sound start playing before the scene is replaced.
 			StartCoroutine(Example(0.2f));
