@@ -240,10 +240,10 @@ public class fly : MonoBehaviour
                 maxtilt =Mathf.Lerp((float)0, -20, rb.velocity.x/rotcontrol);
 
 
-                // Exceeding either limit sets both speeds to their maximums at once.
+                // Exceeding either limit holds each speed to its own limit.
                 if (rb.velocity.x > maxspeedx || rb.velocity.y > maxspeedy)
                 {
-                    rb.velocity = new Vector2(maxspeedx, maxspeedy);
+                    rb.velocity = new Vector2(Mathf.Min(rb.velocity.x, maxspeedx), Mathf.Min(rb.velocity.y, maxspeedy));
                 }
             }
 
@@ -253,7 +253,7 @@ public class fly : MonoBehaviour
 
                 if (rb.velocity.x < -maxspeedx || rb.velocity.y > maxspeedy)
                 {
-                    rb.velocity = new Vector2(-maxspeedx, maxspeedy);
+                    rb.velocity = new Vector2(Mathf.Max(rb.velocity.x, -maxspeedx), Mathf.Min(rb.velocity.y, maxspeedy));
                 }
             }
             

@@ -67,7 +67,7 @@ public class RunTests
 		Play.Game();
 		var body = Play.Bird.GetComponent<Rigidbody2D>();
 		Play.Hold(1075, 960, 50);
-		Assert.Contains("rot -20 vel (20, 15)", Play.Show("Bird(Clone)"));
+		Assert.Contains("rot -20 vel (20, 7.83)", Play.Show("Bird(Clone)"));
 		Play.Hold(1075, 960, 200);
 		Assert.Equal(42, body.position.x, 3);
 		Assert.Equal(0, body.velocity.y);

@@ -102,6 +102,8 @@ namespace UnityEngine
 		public static float Ceil(float f) => (float)Math.Ceiling(f);
 		public static float Clamp01(float value) => value < 0 ? 0 : value > 1 ? 1 : value;
 		public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp01(t);
+		public static float Min(float a, float b) => Math.Min(a, b);
+		public static float Max(float a, float b) => Math.Max(a, b);
 	}
 
 	public static class Random
