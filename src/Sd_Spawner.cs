@@ -29,7 +29,7 @@ public class Sd_Spawner : MonoBehaviour {
 	void FixedUpdate () {
 		
 		// With startX 0, x swings between -30 and 30 over about 3.14 s.
-		float newX = startX + ((startX + (60f) * Mathf.Cos((Time.time) / duration))) / 2;
+		float newX = startX + ((60f) * Mathf.Cos((Time.time) / duration)) / 2;
 		
 		spawnPos = new Vector3 (newX, 178, -38);
 	}

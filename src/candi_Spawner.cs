@@ -36,7 +36,7 @@ public class candi_Spawner : MonoBehaviour
 	{
 		// With startX 0 the point swings between -30 and 30, period about 3.14 seconds for a
 		// duration of 0.5.
-		float newX = startX + (startX + 60 * Mathf.Cos(Time.time/duration))/2;
+		float newX = startX + (60 * Mathf.Cos(Time.time/duration))/2;
 		spawnPos = new Vector3(newX, 178, -38);    
 	}
     
