@@ -37,7 +37,7 @@ public class flappy_Spawner : MonoBehaviour
 	{
 		// With startY 0 the height swings between -10 and 10, period about 31 seconds for duration
 		// 5.
-		float newY = startY + (startY + 20 * Mathf.Cos(Time.time/duration))/2;
+		float newY = startY + (20 * Mathf.Cos(Time.time/duration))/2;
 		spawnPos = new Vector3(100, newY, -38);
     }
     
