@@ -64,4 +64,10 @@ public class Sd_Spawner : MonoBehaviour {
 		disable_spawner = false;
 		Spawner._disble_sd_sp -= disable_sp;
 	}
+
+	void OnDestroy () {
+		// A run that ends before the milestones leaves no handler on the static events.
+		Spawner._ball_starcall -= activecoro;
+		Spawner._disble_sd_sp -= disable_sp;
+	}
 }

@@ -25,4 +25,9 @@ public class candi : MonoBehaviour
             Spawner._candicall -= fireson;
         } 
     }
+
+    void OnDestroy()
+    {
+        Spawner._candicall -= fireson;
+    }
 }

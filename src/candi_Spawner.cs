@@ -65,4 +65,9 @@ public class candi_Spawner : MonoBehaviour
 		enb = true;
 		Spawner._candicall -= activecoro;
 	}
+
+	void OnDestroy()
+	{
+		Spawner._candicall -= activecoro;
+	}
 }

@@ -22,4 +22,9 @@ public class cloudstrigger : MonoBehaviour
             Spawner._Getclouds -= cloudson;
         }
     }
+
+    void OnDestroy()
+    {
+        Spawner._Getclouds -= cloudson;
+    }
 }

@@ -49,4 +49,9 @@ public class female_birdmov : MonoBehaviour
         female_birdi_love = true;
         Spawner._love_mate -= lovemate_female;
     }
+
+    void OnDestroy()
+    {
+        Spawner._love_mate -= lovemate_female;
+    }
 }

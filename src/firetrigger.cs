@@ -22,4 +22,9 @@ public class firetrigger : MonoBehaviour
             Spawner._Fire -= fireson;
         }
     }
+
+    void OnDestroy()
+    {
+        Spawner._Fire -= fireson;
+    }
 }

@@ -70,4 +70,10 @@ public class flappy_Spawner : MonoBehaviour
 		flappy_spa_end = false;
 		Spawner._disable_flap_sp -= deactiveflappy_s;
 	}
+
+	void OnDestroy()
+	{
+		Spawner._flappycall -= activecoro;
+		Spawner._disable_flap_sp -= deactiveflappy_s;
+	}
 }

@@ -403,4 +403,9 @@ public class fly : MonoBehaviour
         enb_love_meeting = true;
         Spawner._love_mate -= lovemate;
     }
+
+    void OnDestroy()
+    {
+        Spawner._love_mate -= lovemate;
+    }
 }

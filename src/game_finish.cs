@@ -78,4 +78,9 @@ public class game_finish : MonoBehaviour
             Rate.enabled = true;
         }
     }
+
+    void OnDestroy()
+    {
+        Spawner._game_ending_grap -= active_finish;
+    }
 }

@@ -22,4 +22,9 @@ public class grashop : MonoBehaviour
             Spawner._callgrashop -= fireson;
         }
     }
+
+    void OnDestroy()
+    {
+        Spawner._callgrashop -= fireson;
+    }
 }

@@ -29,4 +29,9 @@ public class planttrigger : MonoBehaviour
             Spawner._Plant -= new Spawner.Plant(Plantson);
         }
     }
+
+    void OnDestroy()
+    {
+        Spawner._Plant -= new Spawner.Plant(Plantson);
+    }
 }

@@ -29,4 +29,9 @@ public class velocitytrigger : MonoBehaviour
             Spawner._velocity -= new Spawner.velocity(fireson);
         }
     }
+
+    void OnDestroy()
+    {
+        Spawner._velocity -= new Spawner.velocity(fireson);
+    }
 }

@@ -177,12 +177,15 @@ namespace UnityEngine
 			Out.WriteLine("scene " + index);
 		}
 
+		/// <summary>Takes the object and its children out of the scene; the scripts that woke get OnDestroy first.</summary>
 		internal static void Destroy(GameObject g)
 		{
 			if (g.destroyed) return;
 			foreach (var t in g.transform.children.ToArray()) Destroy(t.gameObject);
 			g.transform.parent = null;
 			objects.Remove(g);
+			foreach (var c in g.comps.ToArray())
+				if (c is MonoBehaviour m && m.awoke) Send(m, "OnDestroy");
 			g.destroyed = true;
 			foreach (var c in g.comps) c.destroyed = true;
 			Stop();
