@@ -18,7 +18,7 @@ public class Animatied_Stars : MonoBehaviour {
 		offset += speed * Time.deltaTime;
 		material.SetTextureOffset ("_MainTex", offset);
 		if(enb) {
-			StartCoroutine(Example (0.15f));
+			StartCoroutine(resumescroll (0.15f));
 		}
 	}
 	void speedkill () {
@@ -29,7 +29,7 @@ public class Animatied_Stars : MonoBehaviour {
 		fly._killspeed-= speedkill;
 		enb = true;
 	}
-	IEnumerator Example(float waitTime) {
+	IEnumerator resumescroll(float waitTime) {
 		yield return new WaitForSeconds(waitTime);
 		speed = new Vector2(0,0.01f);
 	}

@@ -13,7 +13,7 @@ public class Clicktocontinue : MonoBehaviour {
 			loadlock = true;
 			playerAS.Play();
 			// Waiting 0.2 s lets the click sound start playing before the scene is replaced.
-			StartCoroutine(Example(0.2f));
+			StartCoroutine(loaddelay(0.2f));
 		}
 	}
 	
@@ -21,7 +21,7 @@ public class Clicktocontinue : MonoBehaviour {
 		loadlock = true;
 		SceneManager.LoadScene(scene);
 	}
-	IEnumerator Example(float Waittime) {
+	IEnumerator loaddelay(float Waittime) {
 		yield return new WaitForSeconds(Waittime);
 		LoadScene();
 	}

@@ -298,7 +298,7 @@ public class fly : MonoBehaviour
         {
             deadsound.enabled = true;
             Dead();
-            StartCoroutine(Example(0.4f));
+            StartCoroutine(fallingsounddelay(0.4f));
             _camerashake.ShakeCamera(2f, .2f);
             // Banner is destroyed twice, then requested and shown after death.
             addmanager.Instance.destroybanner();
@@ -348,7 +348,7 @@ public class fly : MonoBehaviour
         }
     }
 
-    IEnumerator Example(float Waittime)
+    IEnumerator fallingsounddelay(float Waittime)
     {
         yield return new WaitForSeconds(Waittime);
         fallingsound.enabled = true;

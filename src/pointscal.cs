@@ -46,7 +46,7 @@ public class pointscal : MonoBehaviour
 
             // The sound source is switched on to play, then off again after 0.4 seconds.
             pointssound.enabled = true;
-            StartCoroutine(Example(0.4f));
+            StartCoroutine(pointsounddelay(0.4f));
 
             counttext.text = "" + count;
             // The best is saved on every new high, so it survives quitting mid-run.
@@ -69,7 +69,7 @@ public class pointscal : MonoBehaviour
             count = count + 2;
 
             pointssoundstar.enabled = true;
-            StartCoroutine(Example2(0.4f));
+            StartCoroutine(starsounddelay(0.4f));
 
             counttext.text = "" + count;
             if (count > HPoints)
@@ -87,13 +87,13 @@ public class pointscal : MonoBehaviour
 
     }
 
-    IEnumerator Example(float Waittime)
+    IEnumerator pointsounddelay(float Waittime)
     {
         yield return new WaitForSeconds(Waittime);
         pointssound.enabled = false;
     }
 
-    IEnumerator Example2(float Waittime)
+    IEnumerator starsounddelay(float Waittime)
     {
         yield return new WaitForSeconds(Waittime);
         pointssoundstar.enabled = false;
