@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class SL_collidor2 : MonoBehaviour {
 	public Collider col;
-	float offscrY;
+	float offscrX;
 	// Use this for initialization
 	void Start () {
 		
 		// Half the screen width divided by scale puts this at the left edge.
-		offscrY =Screen.width/(2*PixelPerfectCamera.scale);
-		transform.localPosition = new Vector3(-offscrY, 0, 1);
+		offscrX =Screen.width/(2*PixelPerfectCamera.scale);
+		transform.localPosition = new Vector3(-offscrX, 0, 1);
 	}
 
 }

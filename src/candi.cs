@@ -13,21 +13,21 @@ public class candi : MonoBehaviour
             candiobj.SetActive(false);
             // Subscribes only when an object is assigned, so a null field never leaves a handler
             // attached.
-            Spawner._candicall += fireson;
+            Spawner._candicall += candison;
 
         }
     }
-    void fireson()
+    void candison()
     {
         if (candiobj != null)
         {
             candiobj.SetActive(true);
-            Spawner._candicall -= fireson;
+            Spawner._candicall -= candison;
         } 
     }
 
     void OnDestroy()
     {
-        Spawner._candicall -= fireson;
+        Spawner._candicall -= candison;
     }
 }

@@ -11,20 +11,20 @@ public class grashop : MonoBehaviour
         if(grashtrigger != null)
         {
             grashtrigger.SetActive(false);
-            Spawner._callgrashop += fireson;
+            Spawner._callgrashop += grashopon;
         }
     }
-    void fireson()
+    void grashopon()
     {
         if (grashtrigger != null)
         {
             grashtrigger.SetActive(true);
-            Spawner._callgrashop -= fireson;
+            Spawner._callgrashop -= grashopon;
         }
     }
 
     void OnDestroy()
     {
-        Spawner._callgrashop -= fireson;
+        Spawner._callgrashop -= grashopon;
     }
 }

@@ -13,25 +13,25 @@ public class velocitytrigger : MonoBehaviour
 
             // Kept hidden until Spawner raises _velocity, then shown once and unsubscribed.
             veltrigger.SetActive(false);
-            Spawner._velocity += new Spawner.velocity(fireson);
+            Spawner._velocity += new Spawner.velocity(velocityon);
           
         }
     }
 
 
-    void fireson()
+    void velocityon()
     {
 
         if (veltrigger != null)
         {
 
             veltrigger.SetActive(true);
-            Spawner._velocity -= new Spawner.velocity(fireson);
+            Spawner._velocity -= new Spawner.velocity(velocityon);
         }
     }
 
     void OnDestroy()
     {
-        Spawner._velocity -= new Spawner.velocity(fireson);
+        Spawner._velocity -= new Spawner.velocity(velocityon);
     }
 }
