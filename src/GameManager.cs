@@ -38,8 +38,7 @@ public class GameManager : MonoBehaviour {
 		// Any key starts the run. After the kill event enb stays false, so a key press can no
 		// longer re-enable the spawner.
 		if ( enb && (Input.anyKeyDown)) {
-			fly flydis =  player.GetComponent<fly>();
-			flydis.enb = true;
+			player.GetComponent<fly>().enb = true;
 			Ready.enabled = false;
 			Right_arrow.enabled = false;
 			Left_arrow.enabled = false;

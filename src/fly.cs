@@ -86,7 +86,7 @@ public class fly : MonoBehaviour
 
         // Starts the bird near the top of the visible area with no gravity until the first touch.
         rb.position = new Vector3(0, Screen.height / (150 * PixelPerfectCamera.scale)-20, -25);
-        rb.gameObject.GetComponent<Rigidbody2D>().gravityScale = 0;
+        rb.gravityScale = 0;
 
         // Sounds are looked up by object name and disabled, so enabling one later plays it;
         // renaming the objects breaks this.
@@ -138,7 +138,7 @@ public class fly : MonoBehaviour
                     {
                         actionButton_H = -1;
                         _animator.SetInteger("Flying", 1);
-                        rb.gameObject.GetComponent<Rigidbody2D>().gravityScale = .6f;
+                        rb.gravityScale = .6f;
                         flapsound.enabled = true;
 
                         // Releasing the finger stops sideways drift and lets the flap clip end
@@ -155,7 +155,7 @@ public class fly : MonoBehaviour
                     {
                         actionButton_H = 1;
                         _animator.SetInteger("Flying", 1);
-                        rb.gameObject.GetComponent<Rigidbody2D>().gravityScale = .6f;
+                        rb.gravityScale = .6f;
                         flapsound.enabled = true;
                         if (touch.phase == TouchPhase.Ended)
                         {
@@ -168,7 +168,7 @@ public class fly : MonoBehaviour
                     if(touch.position.x == playerPos.x)
                     {
                         _animator.SetInteger("Flying", 1);
-                        rb.gameObject.GetComponent<Rigidbody2D>().gravityScale = .6f;
+                        rb.gravityScale = .6f;
                         flapsound.enabled = true;
                         if (touch.phase == TouchPhase.Ended)
                         {
@@ -185,7 +185,7 @@ public class fly : MonoBehaviour
                     {
                         actionButton_H = -1;
                         _animator.SetInteger("Flying", 1);
-                        rb.gameObject.GetComponent<Rigidbody2D>().gravityScale = .6f;
+                        rb.gravityScale = .6f;
                         flapsound.enabled = true;
                         if (touch.phase == TouchPhase.Ended)
                         {
@@ -201,7 +201,7 @@ public class fly : MonoBehaviour
                     {
                         actionButton_H = 1;
                         _animator.SetInteger("Flying", 1);
-                        rb.gameObject.GetComponent<Rigidbody2D>().gravityScale = .6f;
+                        rb.gravityScale = .6f;
                         flapsound.enabled = true;
                         if (touch.phase == TouchPhase.Ended)
                         {
@@ -237,7 +237,7 @@ public class fly : MonoBehaviour
             // by zero.
             if (actionButton_H > 0)
             {
-                maxtilt =Mathf.Lerp((float)0, -20, rb.velocity.x/rotcontrol);
+                maxtilt =Mathf.Lerp(0, -20, rb.velocity.x/rotcontrol);
 
 
                 // Exceeding either limit holds each speed to its own limit.
@@ -249,7 +249,7 @@ public class fly : MonoBehaviour
 
             if (actionButton_H < 0)
             {
-                maxtilt = Mathf.Lerp((float)0, 20, (-rb.velocity.x/rotcontrol));
+                maxtilt = Mathf.Lerp(0, 20, (-rb.velocity.x/rotcontrol));
 
                 if (rb.velocity.x < -maxspeedx || rb.velocity.y > maxspeedy)
                 {

@@ -11,7 +11,7 @@ public class planttrigger : MonoBehaviour
         {
 
             plantstrigger.SetActive(false);
-            Spawner._Plant += new Spawner.Plant(Plantson);
+            Spawner._Plant += Plantson;
           
         }
     }
@@ -26,12 +26,12 @@ public class planttrigger : MonoBehaviour
             plantstrigger.SetActive(true);
             // Removing a new delegate instance works because delegates compare by target and
             // method, so later events are ignored.
-            Spawner._Plant -= new Spawner.Plant(Plantson);
+            Spawner._Plant -= Plantson;
         }
     }
 
     void OnDestroy()
     {
-        Spawner._Plant -= new Spawner.Plant(Plantson);
+        Spawner._Plant -= Plantson;
     }
 }

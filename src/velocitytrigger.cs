@@ -13,7 +13,7 @@ public class velocitytrigger : MonoBehaviour
 
             // Kept hidden until Spawner raises _velocity, then shown once and unsubscribed.
             veltrigger.SetActive(false);
-            Spawner._velocity += new Spawner.velocity(velocityon);
+            Spawner._velocity += velocityon;
           
         }
     }
@@ -26,12 +26,12 @@ public class velocitytrigger : MonoBehaviour
         {
 
             veltrigger.SetActive(true);
-            Spawner._velocity -= new Spawner.velocity(velocityon);
+            Spawner._velocity -= velocityon;
         }
     }
 
     void OnDestroy()
     {
-        Spawner._velocity -= new Spawner.velocity(velocityon);
+        Spawner._velocity -= velocityon;
     }
 }
