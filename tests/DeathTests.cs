@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>J10 death, J11 game over, J12 replay and restart, J14 banners.</summary>
+/// <summary>Death, game over, replay and restart, and banners.</summary>
 public class DeathTests
 {
 	/// <summary>A run with two points and an obstacle on the way, ended by a Deadly contact.</summary>

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J3-J9, J13 and J15 in the game scene, and the rules that they rest on.</summary>
+/// <summary>A run in the game scene, and the rules that it rests on.</summary>
 public class RunTests
 {
 	[Fact]

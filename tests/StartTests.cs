@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J1 title and J2 menu, from the example's scenes.</summary>
+/// <summary>The title and the menu, from the example's scenes.</summary>
 public class StartTests
 {
 	[Fact]
